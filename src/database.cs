@@ -126,7 +126,7 @@ namespace SelveVia
             tDay.Add("Monday", "Pazartesi");
             tDay.Add("Tuesday", "Salı");
             tDay.Add("Wednesday", "Çarşamba");
-            tDay.Add("Thursday", "Perşembde");
+            tDay.Add("Thursday", "Perşembe");
             tDay.Add("Friday", "Cuma");
             tDay.Add("Saturday", "Cumartesi");
 

@@ -327,7 +327,7 @@ namespace SelveVia {
         private void btnTeslimSonraki_Click(object sender, EventArgs e) {
             var tarih = tarihBol(dateTeslim.Text);
             DateTime date = new DateTime(tarih[0], tarih[1], tarih[2]);
-            dateTeslim.Text = date.AddDays(1).ToString();
+            dateTeslim.Value = date.AddDays(1);
             siparisListesindeBul(txtFisno.Text);
         }
 
@@ -335,7 +335,7 @@ namespace SelveVia {
         private void btnTeslimOnceki_Click(object sender, EventArgs e) {
             var tarih = tarihBol(dateTeslim.Text);
             DateTime date = new DateTime(tarih[0], tarih[1], tarih[2]);
-            dateTeslim.Text = date.AddDays(-1).ToString();
+            dateTeslim.Value = date.AddDays(-1);
             siparisListesindeBul(txtFisno.Text);
         }
 
