@@ -9,7 +9,7 @@ here=$(cd "$(dirname "$0")" && pwd)
 
 need=""
 for p in mono-devel libgdiplus mariadb-server xvfb; do
-  dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"
+  dpkg-query -W -f='${Status}' "$p" 2>/dev/null | grep -q "ok installed" || need="$need $p"
 done
 if [ -n "$need" ]; then
   apt-get update -qq
