@@ -1,9 +1,11 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using MySql.Data.MySqlClient;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -23,25 +25,37 @@ namespace SelveVia {
             if (form != null) form.Dispose();
         }
 
-        private long ekle(string sql) {
-            return db.insert(sql).LastInsertedId;
+        // testin kendi verisi: değerler parametre olarak
+        private MySqlCommand komut(string sql, params object[] degerler) {
+            MySqlCommand cmd = new MySqlCommand(sql, db.connect);
+            for (int i = 0; i < degerler.Length; i++)
+                cmd.Parameters.AddWithValue("@p" + i, degerler[i]);
+            if (db.connect.State != ConnectionState.Open)
+                db.connect.Open();
+            return cmd;
+        }
+
+        private long ekle(string sql, params object[] degerler) {
+            MySqlCommand cmd = komut(sql, degerler);
+            cmd.ExecuteNonQuery();
+            return cmd.LastInsertedId;
+        }
+
+        private string deger(string sql, params object[] degerler) {
+            return komut(sql, degerler).ExecuteScalar().ToString();
         }
 
         private long siparis(string fisno, int durum, int yh, string teslim) {
-            return ekle("INSERT INTO siparis (siparis_fisno, siparis_durum, siparis_yh, siparis_teslim) VALUES ('" + fisno + "', " + durum + ", " + yh + ", '" + teslim + "')");
+            return ekle("INSERT INTO siparis (siparis_fisno, siparis_durum, siparis_yh, siparis_teslim) VALUES (@p0, @p1, @p2, @p3)", fisno, durum, yh, teslim);
         }
 
         private long urun(long siparisid, string ad, int durum, int yikamasay) {
-            long fiyat = ekle("INSERT INTO price (price_name) VALUES ('" + ad + "')");
-            return ekle("INSERT INTO fis_detay (fis_siparisid, fis_uruntip, fis_enboy, fis_olcu, fis_durum, fis_yikamasay) VALUES (" + siparisid + ", " + fiyat + ", '2x3', 'm2', " + durum + ", " + yikamasay + ")");
+            long fiyat = ekle("INSERT INTO price (price_name) VALUES (@p0)", ad);
+            return ekle("INSERT INTO fis_detay (fis_siparisid, fis_uruntip, fis_enboy, fis_olcu, fis_durum, fis_yikamasay) VALUES (@p0, @p1, '2x3', 'm2', @p2, @p3)", siparisid, fiyat, durum, yikamasay);
         }
 
-        private string deger(string sql) {
-            var mdr = db.query(sql);
-            mdr.Read();
-            string sonuc = mdr[0].ToString();
-            mdr.Close();
-            return sonuc;
+        private long not(string metin, string grup) {
+            return ekle("INSERT INTO note (note_text, note_group, note_modul) VALUES (@p0, @p1, 'Sipariş Hesap')", metin, grup);
         }
 
         private void ac() {
@@ -144,11 +158,11 @@ namespace SelveVia {
             siparisAc("10001");
             DataGridView dg = bul<DataGridView>("siparisDetayListesi");
             Assert.Equal(new[] { "Halı", "Perde" }, dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["urun"].Value).ToArray());
-            Assert.Equal("5", deger("SELECT siparis_durum FROM siparis WHERE id=" + id));
+            Assert.Equal("5", deger("SELECT siparis_durum FROM siparis WHERE id=@p0", id));
 
-            db.command("UPDATE fis_detay SET fis_durum=2 WHERE id=" + perde);
+            ekle("UPDATE fis_detay SET fis_durum=2 WHERE id=@p0", perde);
             siparisAc("10001");
-            Assert.Equal("100", deger("SELECT siparis_durum FROM siparis WHERE id=" + id));
+            Assert.Equal("100", deger("SELECT siparis_durum FROM siparis WHERE id=@p0", id));
         }
 
         [Fact]
@@ -171,11 +185,11 @@ namespace SelveVia {
             long fis = tekUrunluSiparisAc(0);
 
             satiraTikla(0, "siparisDetayListesi_CellDoubleClick");
-            Assert.Equal("2", deger("SELECT fis_durum FROM fis_detay WHERE id=" + fis));
+            Assert.Equal("2", deger("SELECT fis_durum FROM fis_detay WHERE id=@p0", fis));
             Assert.Empty(butonlar());
 
             satiraTikla(0, "siparisDetayListesi_CellDoubleClick");
-            Assert.Equal("1", deger("SELECT fis_durum FROM fis_detay WHERE id=" + fis));
+            Assert.Equal("1", deger("SELECT fis_durum FROM fis_detay WHERE id=@p0", fis));
             Assert.Equal(new[] { "10001" }, butonlar());
         }
 
@@ -185,15 +199,15 @@ namespace SelveVia {
 
             bul<DataGridView>("siparisDetayListesi").CurrentCell = bul<DataGridView>("siparisDetayListesi").Rows[0].Cells["urun"];
             bul<Button>("btnYikamayaGonder").PerformClick();
-            Assert.Equal("2", deger("SELECT fis_yikamasay FROM fis_detay WHERE id=" + fis));
+            Assert.Equal("2", deger("SELECT fis_yikamasay FROM fis_detay WHERE id=@p0", fis));
             Assert.Equal(Color.Tomato, bul<DataGridView>("siparisDetayListesi").Rows[0].Cells["urun"].Style.BackColor);
         }
 
         [Fact]
         public void Notlar_eklenir_yalniz_birakilan_silinir_ve_siparislere_donulur() {
-            long leke = ekle("INSERT INTO note (note_text, note_group, note_modul) VALUES ('Leke', 'Notlar', 'Sipariş Hesap')");
-            long yirtik = ekle("INSERT INTO note (note_text, note_group, note_modul) VALUES ('Yırtık', 'Notlar', 'Sipariş Hesap')");
-            ekle("INSERT INTO note (note_text, note_group, note_modul) VALUES ('Başka', 'Diğer', 'Sipariş Hesap')");
+            long leke = not("Leke", "Notlar");
+            long yirtik = not("Yırtık", "Notlar");
+            not("Başka", "Diğer");
             long fis = tekUrunluSiparisAc(0);
             satiraTikla(0, "siparisDetayListesi_CellClick");
             Button notEkle = bul<Button>("btnNotEkle");
@@ -205,11 +219,11 @@ namespace SelveVia {
 
             notaBas("Leke");
             notaBas("Yırtık");
-            Assert.Equal(leke + "," + yirtik, deger("SELECT fis_notid FROM fis_detay WHERE id=" + fis));
+            Assert.Equal(leke + "," + yirtik, deger("SELECT fis_notid FROM fis_detay WHERE id=@p0", fis));
             Assert.Equal("Yırtık", bul<DataGridView>("noteListesi").Rows[1].Cells["note_text"].Value);
 
             notaBas("Leke");
-            Assert.Equal(yirtik.ToString(), deger("SELECT fis_notid FROM fis_detay WHERE id=" + fis));
+            Assert.Equal(yirtik.ToString(), deger("SELECT fis_notid FROM fis_detay WHERE id=@p0", fis));
 
             notEkle.PerformClick();
             Assert.Equal(new[] { "10001" }, butonlar());
@@ -221,7 +235,10 @@ namespace SelveVia {
         public void Veritabani_yardimcilari_yazar_okur_ve_combo_doldurur() {
             db.insert("INSERT INTO price (id, price_name) VALUES (7, 'Halı')");
             db.command("UPDATE price SET price_name='Kilim' WHERE id=7");
-            Assert.Equal("Kilim", deger("SELECT price_name FROM price WHERE id=7"));
+            MySqlDataReader mdr = db.query("SELECT price_name FROM price WHERE id=7");
+            Assert.True(mdr.Read());
+            Assert.Equal("Kilim", mdr[0]);
+            mdr.Close();
 
             ComboBox combo = new ComboBox();
             combo.Items.Add("eski");
