@@ -66,7 +66,7 @@ namespace SelveVia
             if (connect.State != System.Data.ConnectionState.Open)
                 connect.Open();
 
-            oCmd.ExecuteNonQueryAsync();
+            oCmd.ExecuteNonQuery();
             connect.Close();
 
             return oCmd;
@@ -91,9 +91,10 @@ namespace SelveVia
             if (clear) combo.Items.Clear();
             string sqlText = "SELECT " + data[1] + " FROM " + table + " " + where;
 
+            MySqlDataReader result = null;
             try
             {
-                MySqlDataReader result = query(sqlText);
+                result = query(sqlText);
 
                 ComboboxItem item = new ComboboxItem();
                 item.Value = "0";
@@ -109,13 +110,15 @@ namespace SelveVia
                     combo.Items.Add(item);
                 }
 
-                result.Close();
-
                 combo.SelectedIndex = combo.FindStringExact("Seçiniz");
             }
             catch (Exception ex)
             {
                 MessageBox.Show("database.getComboData: " + ex.Message);
+            }
+            finally
+            {
+                if (result != null) result.Close();
             }
         }
 

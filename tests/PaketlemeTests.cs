@@ -246,6 +246,16 @@ namespace SelveVia {
             Assert.Equal(new[] { "Seçiniz", "Kilim" }, combo.Items.Cast<ComboboxItem>().Select(i => i.Text).ToArray());
             Assert.Equal("7", ((ComboboxItem)combo.Items[1]).Value);
             Assert.Equal(0, combo.SelectedIndex);
+
+            // okuma hatasından sonra bağlantı kullanılabilir kalır; hata mesajlarını zamanlayıcı kapatır
+            Timer kapat = new Timer { Interval = 300 };
+            kapat.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) f.Close(); };
+            kapat.Start();
+            db.getComboData(combo, new[] { "price", "id, price_name", "" }, true);
+            mdr = db.query("SELECT price_name FROM price WHERE id=7");
+            kapat.Dispose();
+            Assert.NotNull(mdr);
+            mdr.Close();
         }
 
         [Fact]
