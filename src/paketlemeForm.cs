@@ -90,6 +90,7 @@ namespace SelveVia {
 
         private void noteButtons_Click(object sender, EventArgs e) {
             CheckBox activeButton = (CheckBox)sender;
+            if (siparisDetayListesi.CurrentRow == null) { seciliNotlar(); return; } // listede ürün yoksa düğmeyi geri al
             String noteid = activeButton.Tag.ToString();
             String sid = siparisDetayListesi.Rows[siparisDetayListesi.CurrentRow.Index].Cells[0].Value.ToString();
 
@@ -405,7 +406,7 @@ namespace SelveVia {
         private void seciliNotlar() {
             // Seçimli notları işaretle
             if (buttonPanel.Tag.ToString() == "not") {
-                foreach (CheckBox button in buttonPanel.Controls) {
+                foreach (CheckBox button in buttonPanel.Controls.OfType<CheckBox>()) {
                     if (notlar.Contains(button.Tag.ToString())) {
                         button.CheckState = CheckState.Checked;
                     } else {
@@ -417,8 +418,7 @@ namespace SelveVia {
 
         private void siparisListesindeBul(String fisno) {
             // sipariş butonları içinde verilen fiş no'yu ara ve seç
-            foreach (var siparis in buttonPanel.Controls) {
-                RadioButton tableSiparis = (RadioButton)siparis;
+            foreach (RadioButton tableSiparis in buttonPanel.Controls.OfType<RadioButton>()) {
                 if (tableSiparis.Text == fisno) {
                     tableSiparis.Select();
                     break;
@@ -433,6 +433,7 @@ namespace SelveVia {
         }
 
         private void btnYikamayaGonder_Click(object sender, EventArgs e) {
+            if (siparisDetayListesi.CurrentRow == null) return; // listede ürün yoksa
             String sid = siparisDetayListesi.Rows[siparisDetayListesi.CurrentRow.Index].Cells[0].Value.ToString();
             String sql = "UPDATE fis_detay SET fis_yikamasay=(fis_yikamasay+1) WHERE id="+sid;
             MySqlDataReader mdr = db.query(sql);

@@ -201,6 +201,11 @@ namespace SelveVia {
             bul<Button>("btnYikamayaGonder").PerformClick();
             Assert.Equal("2", deger("SELECT fis_yikamasay FROM fis_detay WHERE id=@p0", fis));
             Assert.Equal(Color.Tomato, bul<DataGridView>("siparisDetayListesi").Rows[0].Cells["urun"].Style.BackColor);
+
+            // liste boşken (kısa fiş no) butona basmak hiçbir şeyi değiştirmez
+            bul<TextBox>("txtFisno").Text = "1";
+            bul<Button>("btnYikamayaGonder").PerformClick();
+            Assert.Equal("2", deger("SELECT fis_yikamasay FROM fis_detay WHERE id=@p0", fis));
         }
 
         [Fact]
@@ -229,6 +234,16 @@ namespace SelveVia {
             Assert.Equal(new[] { "10001" }, butonlar());
             notEkle.PerformClick();
             Assert.Equal(new[] { false, true }, bul<Panel>("buttonPanel").Controls.OfType<CheckBox>().Select(b => b.Checked).ToArray());
+
+            // notlar açıkken fiş no ile arama
+            bul<TextBox>("txtFisno").Text = "10001";
+            Assert.Equal("Halı", bul<DataGridView>("siparisDetayListesi").Rows[0].Cells["urun"].Value);
+
+            // liste boşken (kısa fiş no) nota basmak kaydetmez, düğme geri alınır
+            bul<TextBox>("txtFisno").Text = "1";
+            notaBas("Leke");
+            Assert.Equal(yirtik.ToString(), deger("SELECT fis_notid FROM fis_detay WHERE id=@p0", fis));
+            Assert.False(bul<Panel>("buttonPanel").Controls.OfType<CheckBox>().First().Checked);
         }
 
         [Fact]
