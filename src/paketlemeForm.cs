@@ -9,8 +9,8 @@ namespace SelveVia {
     public partial class paketlemeForm : Form {
         private database db = new database();
         private string selectedButton = String.Empty;
-        private string sidd = "";
-        private string siparisID = String.Empty;
+        private string seciliSiparisID = "";
+        private string seciliFisID = String.Empty;
         private String[] notlar = new String[] { };
 
         public paketlemeForm() {
@@ -133,7 +133,7 @@ namespace SelveVia {
                 } catch(Exception error) {
                     txtFisno.Text = error.Message;
                 }
-                notListesi(siparisID);
+                notListesi(seciliFisID);
                 seciliNotlar();
             }
         }
@@ -161,10 +161,10 @@ namespace SelveVia {
 
         private void urunListesi(String siparisid) {
             DataGridView dg = siparisDetayListesi;
-            sidd = siparisid;
+            seciliSiparisID = siparisid;
 
             dg.Rows.Clear();
-            String sql = "SELECT fis_detay.id, fis_siparisid, price.price_name, fis_enboy, fis_olcu, fis_bfiyat, fis_notid, fis_durum, fis_yikamasay FROM fis_detay, price WHERE price.id=fis_detay.fis_uruntip AND (fis_durum<10 OR fis_durum=44) AND fis_siparisid=" + sidd;
+            String sql = "SELECT fis_detay.id, fis_siparisid, price.price_name, fis_enboy, fis_olcu, fis_bfiyat, fis_notid, fis_durum, fis_yikamasay FROM fis_detay, price WHERE price.id=fis_detay.fis_uruntip AND (fis_durum<10 OR fis_durum=44) AND fis_siparisid=" + seciliSiparisID;
             MySqlDataReader mdr = db.query(sql);
             int rn = 0; int i = 1; int completed = 0;
             while (mdr.Read()) {
@@ -201,17 +201,17 @@ namespace SelveVia {
             }
         }
 
-        private void colorChange(String num, int rn, int yikamasay) {
+        private void colorChange(String durum, int rn, int yikamasay) {
             DataGridView dg = siparisDetayListesi;
 
-            if (num == "2") {
+            if (durum == "2") {
                 for (int i = 0; i < dg.Rows[rn].Cells.Count; i++) { // her bir kolonu tarayarak renk atıyoruz
                     dg.Rows[rn].Cells[i].Style.BackColor = Color.PaleGreen;
                     dg.Rows[rn].Cells[i].Style.ForeColor = Color.Black;
                     dg.Rows[rn].Cells[i].Style.SelectionBackColor = Color.Green;
                     dg.Rows[rn].Cells[i].Style.SelectionForeColor = Color.White;
                 }
-            } else if (num == "1" && yikamasay > 1) {
+            } else if (durum == "1" && yikamasay > 1) {
                 for (int i = 0; i < dg.Rows[rn].Cells.Count; i++) { // her bir kolonu tarayarak renk atıyoruz
                     dg.Rows[rn].Cells[i].Style.BackColor = Color.Tomato;
                     dg.Rows[rn].Cells[i].Style.ForeColor = Color.Black;
@@ -235,7 +235,7 @@ namespace SelveVia {
                 MySqlDataReader mdr = db.query(sql);
                 mdr.Close();
 
-                urunListesi(sidd);
+                urunListesi(seciliSiparisID);
                 siparisleriYukle();
                 siparisListesindeBul(selectedButton);
             } catch (Exception error) {
@@ -246,8 +246,8 @@ namespace SelveVia {
         private void siparisDetayListesi_CellClick(object sender, DataGridViewCellEventArgs e) {
             try {
                 String sid = siparisDetayListesi.Rows[siparisDetayListesi.CurrentRow.Index].Cells[0].Value.ToString();
-                siparisID = sid;      // bu kodun eklenmesinin sebebi, ekranda seçili olmadan önceki siparişe not girilemesin
-                notListesi(siparisID);// listedeki notları göster
+                seciliFisID = sid;      // bu kodun eklenmesinin sebebi, ekranda seçili olmadan önceki siparişe not girilemesin
+                notListesi(seciliFisID);// listedeki notları göster
                 btnNotEkle.Enabled = true; // not ekle butonunu etkinleştir
                 seciliNotlar(); // Seçili notları işaretle
             } catch {
@@ -301,12 +301,12 @@ namespace SelveVia {
         private string getNote(int id) {
             String noteText = null;
             if (id > 0) {
-                MySqlDataReader mdr1 = db.query("SELECT note_text from note where id=" + id);
-                if (mdr1.HasRows) {
-                    mdr1.Read();
-                    noteText = mdr1[0].ToString();
+                MySqlDataReader mdr = db.query("SELECT note_text from note where id=" + id);
+                if (mdr.HasRows) {
+                    mdr.Read();
+                    noteText = mdr[0].ToString();
                 }
-                mdr1.Close();
+                mdr.Close();
             }
             return noteText;
         }
@@ -319,8 +319,8 @@ namespace SelveVia {
                 tarih = alanlar[0];
             }
 
-            string[] generatedDate = tarih.Split('.');
-            var iTarih = new int[] { Convert.ToInt32(generatedDate[2]), Convert.ToInt32(generatedDate[1]), Convert.ToInt32(generatedDate[0]) };
+            string[] tarihParcalari = tarih.Split('.');
+            var iTarih = new int[] { Convert.ToInt32(tarihParcalari[2]), Convert.ToInt32(tarihParcalari[1]), Convert.ToInt32(tarihParcalari[0]) };
             return iTarih;
         }
 
@@ -438,7 +438,7 @@ namespace SelveVia {
             String sql = "UPDATE fis_detay SET fis_yikamasay=(fis_yikamasay+1) WHERE id="+sid;
             MySqlDataReader mdr = db.query(sql);
             mdr.Close();
-            urunListesi(sidd);
+            urunListesi(seciliSiparisID);
         }
     }
 
