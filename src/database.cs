@@ -104,8 +104,8 @@ namespace SelveVia
                 while (result.Read())
                 {
                     item = new ComboboxItem();
-                    item.Value = result[values_arr[0].ToString()].ToString();
-                    item.Text = result[values_arr[1].ToString()].ToString();
+                    item.Value = result[values_arr[0]].ToString();
+                    item.Text = result[values_arr[1]].ToString();
 
                     combo.Items.Add(item);
                 }
@@ -138,11 +138,9 @@ namespace SelveVia
 
         public string getSQLDate(string tarih)
         {
-            string sql_tarih = null;
             string[] tarih_arr = tarih.Split(' ');
             string[] tarih_d = tarih_arr[0].Split('.');
-            sql_tarih = tarih_d[2] + "-" + tarih_d[1] + "-" + tarih_d[0];
-            return sql_tarih;
+            return tarih_d[2] + "-" + tarih_d[1] + "-" + tarih_d[0];
         }
     }
 

@@ -96,9 +96,8 @@ namespace SelveVia {
 
             if (activeButton.CheckState == CheckState.Checked) {
                 try {
-                    String sql = "";
                     String noteidSql = MySqlHelper.EscapeString(noteid);
-                    sql = "UPDATE fis_detay SET fis_notid=IF(LENGTH(fis_notid) > 0, CONCAT(fis_notid, ',"+noteidSql+"'), '"+noteidSql+"') WHERE id="+sid;
+                    String sql = "UPDATE fis_detay SET fis_notid=IF(LENGTH(fis_notid) > 0, CONCAT(fis_notid, ',"+noteidSql+"'), '"+noteidSql+"') WHERE id="+sid;
 
                     MySqlDataReader mdr = db.query(sql);
                     mdr.Close();
@@ -111,7 +110,6 @@ namespace SelveVia {
             } else if (activeButton.CheckState == CheckState.Unchecked) {
                 try {
                     List<string> liste = new List<string>();
-                    string semi_list = "";
                     if (noteListesi.Rows.Count > 0) { // LİSTEDE KAYIT VARSA 
                         for (int i = 0; i < noteListesi.Rows.Count; i++) { // KAYITLAR ÜZERİNDEN TARA
                             if (noteListesi.Rows[i].Cells[0].Value.ToString() == activeButton.Tag.ToString()) { // NOT ID EŞLEŞİYORSA SİL
@@ -124,7 +122,7 @@ namespace SelveVia {
                             liste.Add(noteListesi.Rows[i].Cells[0].Value.ToString());
                         }
 
-                        semi_list = string.Join(",", liste.ToArray()); 
+                        string semi_list = string.Join(",", liste);
 
                         String sql = "UPDATE fis_detay set fis_notid='"+MySqlHelper.EscapeString(semi_list)+"' WHERE id="+sid;
                         MySqlDataReader mdr = db.query(sql);
@@ -313,15 +311,12 @@ namespace SelveVia {
 
         // tarihi boşluk ve . işaretine göre ayırıp yıl, ay, gün sırasıyla integer dizi olarak döndürür
         public int[] tarihBol(string tarih) {
-            string[] alanlar = new string[] { };
             if (tarih.Contains(" ")) {
-                alanlar = tarih.Split(' ');
-                tarih = alanlar[0];
+                tarih = tarih.Split(' ')[0];
             }
 
             string[] tarihParcalari = tarih.Split('.');
-            var iTarih = new int[] { Convert.ToInt32(tarihParcalari[2]), Convert.ToInt32(tarihParcalari[1]), Convert.ToInt32(tarihParcalari[0]) };
-            return iTarih;
+            return new int[] { Convert.ToInt32(tarihParcalari[2]), Convert.ToInt32(tarihParcalari[1]), Convert.ToInt32(tarihParcalari[0]) };
         }
 
         // Tarihi 1 gün artıran method
